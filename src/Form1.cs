@@ -1306,8 +1306,9 @@ namespace 电机控制软件
                {
                    try
                    {
-                       // If opening fails, the next port in the list is selected. Past the end,
-                       // the setter throws ArgumentOutOfRangeException and the first port is
+                       // If opening fails, the next port in the list is selected and the window
+                       // stays closed, so the next click tries that port. Past the end, the
+                       // setter throws ArgumentOutOfRangeException and the first port is
                        // selected instead.
                        comboBox1.SelectedIndex = comboBox1.SelectedIndex + 1;  //如果选择的串口不能打开则选择下一个串口
                    }
@@ -1316,6 +1317,7 @@ namespace 电机控制软件
                        comboBox1.SelectedIndex = 0;
                    }
                    serialPort1.Close();
+                   return;
                }
 
 
