@@ -26,7 +26,8 @@ namespace MotorModule
 			1, 5, 0x01, 0xF4, 0x03, 0x20, 0x00, 50, 0x01, 0x2C,
 			0x80, 0, 10, 0x20, 0, 20, 0x40, 0, 30, 0x88, 0, 2, 0x28, 0, 3, 0x10, 0, 1,
 		};
-		static byte state = 2, speedHigh, speedLow, freqHigh, freqLow;
+		// The motor's state (0 forward, 1 reverse, 2 stop, 3 brake), speed and frequency.
+		static readonly byte[] motor = { 2, 0, 0, 0, 0 };
 		static readonly List<byte> pending = new List<byte>();
 
 		static void Main(string[] args)
@@ -49,7 +50,7 @@ namespace MotorModule
 			Thread.Sleep(Timeout.Infinite);
 		}
 
-		static byte Sum(List<byte> frame, int len)
+		static byte Sum(IList<byte> frame, int len)
 		{
 			byte k = 0;
 			for (int i = 0; i < len; i++)
@@ -76,7 +77,7 @@ namespace MotorModule
 					answer[0] = 0xD0;
 					answer[1] = 0x01;
 					parameters.CopyTo(answer, 2);
-					answer[32] = Sum(new List<byte>(answer), 32);
+					answer[32] = Sum(answer, 32);
 				}
 			}
 			else if (pending[0] == 0xE2)
@@ -101,13 +102,12 @@ namespace MotorModule
 					used = 8;
 					if (Sum(pending, 7) == pending[7] && (pending[1] == parameters[0] || pending[1] == 0))
 					{
-						state = pending[2];
-						speedHigh = pending[3];
-						speedLow = pending[4];
-						freqHigh = pending[5];
-						freqLow = pending[6];
-						answer = new byte[] { 0xE0, pending[1], state, speedHigh, speedLow, freqHigh, freqLow, 0 };
-						answer[7] = Sum(new List<byte>(answer), 7);
+						pending.CopyTo(2, motor, 0, 5);
+						answer = new byte[8];
+						answer[0] = 0xE0;
+						answer[1] = pending[1];
+						motor.CopyTo(answer, 2);
+						answer[7] = Sum(answer, 7);
 					}
 				}
 			}
