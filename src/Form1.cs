@@ -1215,7 +1215,6 @@ namespace 电机控制软件
                 // With a threshold of 1, DataReceived fires as soon as any byte is waiting; see
                 // the pause at the top of the handler.
                 serialPort1.ReceivedBytesThreshold = 1;
-                serialPort1.DataReceived += new SerialDataReceivedEventHandler(serialPort1_DataReceived);
             }
             else
             {
@@ -1232,10 +1231,6 @@ namespace 电机控制软件
             // the port is opened.
             serialPort1.BaudRate = comboBox2.SelectedIndex = 6;
             speed.Text = trackBar7.Value.ToString();   //文本框的值为滚动条的值
-            // serialPort1_DataReceived runs on a thread-pool thread and writes to controls
-            // directly. This flag turns off the cross-thread check that would otherwise throw
-            // InvalidOperationException under the debugger.
-            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         private void UpdateTextBox(String text)
@@ -1412,8 +1407,14 @@ namespace 电机控制软件
             // ReceivedBytesThreshold is 1, so this event fires on the first byte. The 100 ms pause
             // lets the rest of a frame arrive, so that one Read normally gets the whole 33- or
             // 8-byte reply. A frame split across two events fails the length checks below and is
-            // only shown in ReceiveBox.
-            Thread.Sleep(100);   //防止数据还未接收完
+            // only shown in ReceiveBox. The event comes on a port thread; after the pause the
+            // handler runs again on the UI thread, which owns the controls it updates.
+            if (InvokeRequired)
+            {
+                Thread.Sleep(100);   //防止数据还未接收完
+                BeginInvoke(new SerialDataReceivedEventHandler(serialPort1_DataReceived), sender, e);
+                return;
+            }
             byte ssum;
             int m;
             int i;

@@ -76,9 +76,8 @@ namespace MotorControl.Tests
 		}
 
 		/// <summary>
-		/// Pumps the window until the condition holds or three seconds pass. Form1 handles each
-		/// arrival twice, 100 ms apart, so once the condition holds this pumps on until the second
-		/// handling is over, as a user's next action comes later than that.
+		/// Pumps the window until the condition holds or three seconds pass, then 250 ms more, as
+		/// a user's next action comes later than that.
 		/// </summary>
 		public static bool Until(Func<bool> condition)
 		{

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,8 +14,12 @@ namespace MotorControl.Tests
 			using (var w = new Window(module: false))
 			{
 				w.Open();
+				int thread = 0;
+				w.Get<TextBox>("ReceiveBox").TextChanged += (s, e) => thread = Thread.CurrentThread.ManagedThreadId;
 				w.End.Write(new byte[] { 0x01, 0xAB }, 0, 2);
 				Assert.True(Window.Until(() => w.Text("ReceiveBox") == "01 AB "));
+				// Controls change on the window's own thread only.
+				Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread);
 			}
 		}
 
