@@ -2064,28 +2064,40 @@ namespace 电机控制软件
             // only the frequency.
             if (e.KeyValue == 13)
             {
-                byte[] buf = new byte[10];	//数据
-                int m;
+                try
+                {
+                    byte[] buf = new byte[10];	//数据
+                    int m;
 
-                buf[0] = 0xe0;	//帧头
-                m = Convert.ToInt32(con_adr.Text);             //地址
-                if (m > 255)
-                    m = 255;
-                buf[1] = (byte)m;
-                buf[2] = soft_state;	//状态 
-                m = Convert.ToInt32(soft_speed.Text);      //速度
-                if (m > 100)
-                    m = 100;
-                buf[3] = (byte)(m >> 8);
-                buf[4] = (byte)(m % 256);
-                m = Convert.ToInt32(soft_freq.Text);      //频率
-                if (m > 0xFFFF)
-                    m = 0xFFFF;
-                buf[5] = (byte)(m >> 8);
-                buf[6] = (byte)(m % 256);
-                buf[7] = BCC_CheckSum(buf, 7);
+                    buf[0] = 0xe0;	//帧头
+                    m = Convert.ToInt32(con_adr.Text);             //地址
+                    if (m > 255)
+                        m = 255;
+                    buf[1] = (byte)m;
+                    buf[2] = soft_state;	//状态 
+                    m = Convert.ToInt32(soft_speed.Text);      //速度
+                    if (m > 100)
+                        m = 100;
+                    buf[3] = (byte)(m >> 8);
+                    buf[4] = (byte)(m % 256);
+                    m = Convert.ToInt32(soft_freq.Text);      //频率
+                    if (m > 0xFFFF)
+                        m = 0xFFFF;
+                    buf[5] = (byte)(m >> 8);
+                    buf[6] = (byte)(m % 256);
+                    buf[7] = BCC_CheckSum(buf, 7);
 
-                serialPort1.Write(buf, 0, 8);
+                    serialPort1.Write(buf, 0, 8);
+                }
+                catch (Exception Ex)
+                {
+                    if (serialPort1.IsOpen)
+                        serialPort1.Close();
+                    if (language == 0)
+                        MessageBox.Show(Ex.ToString(), "错误");
+                    else
+                        MessageBox.Show(Ex.ToString(), "Error");
+                }
             }
         }
         private void ccw_Click(object sender, EventArgs e)  //软件控制 反转按键

@@ -72,6 +72,9 @@ namespace MotorControl.Tests
 				Assert.True(Window.Until(() => w.Text("soft_freq") == "65535"));
 				Assert.Equal(Color.Blue, w.Get<Button>("ccw").BackColor);
 				Assert.Equal(40, w.Get<TrackBar>("trackBar1").Value);
+
+				w.Set("soft_freq", "");
+				Assert.StartsWith("错误: System.FormatException", w.Dialog(() => w.Raise("soft_freq", "OnKeyDown", new KeyEventArgs(Keys.Enter))));
 			}
 		}
 
