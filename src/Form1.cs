@@ -1352,7 +1352,13 @@ namespace 电机控制软件
                         buf[0] = 0xE0;
                         buf[1] = 0xE0;
                         buf[2] = 0xE0;
-                        this.serialPort1.Write(buf, 0, 3);   //发送3个0xE0关闭软件控制
+                        // A send that failed may have closed the port already; it closes anyway.
+                        try
+                        {
+                            this.serialPort1.Write(buf, 0, 3);   //发送3个0xE0关闭软件控制
+                        }
+                        catch
+                        { }
                     }
 
                     serialPort1.Close(); //关闭串口

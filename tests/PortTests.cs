@@ -60,6 +60,15 @@ namespace MotorControl.Tests
 				Assert.True(w.Get<PictureBox>("pictureBoxClosePort").Visible);
 				Assert.False(w.Get<Button>("read_param").Enabled || w.Get<GroupBox>("groupBox2").Enabled);
 				Assert.True(w.Get<Button>("button2").Enabled);
+
+				// A control button whose send failed has closed the port; 关闭 still closes the window.
+				w.Open();
+				w.Click("soft_con");
+				w.Set("con_adr", "");
+				Assert.StartsWith("错误: ", w.Dialog(() => w.Click("cw")));
+				w.Click("button1");
+				Assert.Equal("打开", w.Text("button1"));
+				Assert.True(w.Get<PictureBox>("pictureBoxClosePort").Visible);
 			}
 		}
 
