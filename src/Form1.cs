@@ -1297,14 +1297,14 @@ namespace 电机控制软件
                    serialPort1.PortName = comboBox1.SelectedItem.ToString();  //设置串口属性
                    serialPort1.Open();          //打开串口
                }                                       //打开串口失败语句
-               catch
+               catch (Exception Ex)
                {
                    try
                    {
-                       // If opening fails, the next port in the list is selected and the window
-                       // stays closed, so the next click tries that port. Past the end, the
-                       // setter throws ArgumentOutOfRangeException and the first port is
-                       // selected instead.
+                       // If opening fails, the error is shown, the next port in the list is
+                       // selected and the window stays closed, so the next click tries that port.
+                       // Past the end, the setter throws ArgumentOutOfRangeException and the first
+                       // port is selected instead.
                        comboBox1.SelectedIndex = comboBox1.SelectedIndex + 1;  //如果选择的串口不能打开则选择下一个串口
                    }
                    catch
@@ -1312,6 +1312,10 @@ namespace 电机控制软件
                        comboBox1.SelectedIndex = 0;
                    }
                    serialPort1.Close();
+                   if (language == 0)
+                       MessageBox.Show(Ex.ToString(), "错误");
+                   else
+                       MessageBox.Show(Ex.ToString(), "Error");
                    return;
                }
 

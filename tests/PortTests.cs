@@ -83,7 +83,7 @@ namespace MotorControl.Tests
 					w.Click("button2");
 					var ports = w.Get<ComboBox>("comboBox1");
 					ports.SelectedItem = "/dev/ttyUSB59";
-					w.Click("button1");
+					Assert.StartsWith("错误: System.IO.IOException", w.Dialog(() => w.Click("button1")));
 					Assert.Equal("打开", w.Text("button1"));
 					Assert.True(w.Get<PictureBox>("pictureBoxClosePort").Visible);
 					Assert.False(w.Get<Button>("read_param").Enabled);
