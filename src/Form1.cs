@@ -1666,7 +1666,6 @@ namespace 电机控制软件
         {
             // Moving the caret to the end and scrolling keeps the newest received bytes in view.
             ReceiveBox.ScrollToCaret();//滚动到光标处
-            this.ReceiveBox.Focus();//设置此控件可以获得焦点  
             this.ReceiveBox.Select(this.ReceiveBox.TextLength, 0);//光标定位到文本最后  
             this.ReceiveBox.ScrollToCaret();//滚动到光标处  
         }
@@ -2288,7 +2287,13 @@ namespace 电机控制软件
 
                 serialPort1.Write(buf, 0, 8);
             }
-            catch { }
+            catch (Exception Ex)
+            {
+                if (language == 0)
+                    MessageBox.Show(Ex.ToString(), "错误");
+                else
+                    MessageBox.Show(Ex.ToString(), "Error");
+            }
         }
 
         private void trackBar1_Scroll(object sender, EventArgs e)
