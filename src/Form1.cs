@@ -578,7 +578,7 @@ namespace 电机控制软件
 			this.ReceiveBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.ReceiveBox.Size = new System.Drawing.Size(471, 58);
 			this.ReceiveBox.TabIndex = 0;
-			this.ReceiveBox.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
+			this.ReceiveBox.TextChanged += new System.EventHandler(this.ReceiveBox_TextChanged);
 			// 
 			// groupBox5
 			// 
@@ -1662,7 +1662,7 @@ namespace 电机控制软件
             }
         }
 
-        private void textBox2_TextChanged(object sender, EventArgs e)
+        private void ReceiveBox_TextChanged(object sender, EventArgs e)
         {
             // Moving the caret to the end and scrolling keeps the newest received bytes in view.
             ReceiveBox.ScrollToCaret();//滚动到光标处
