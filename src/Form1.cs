@@ -20,7 +20,6 @@ namespace 电机控制软件
 
 		private HandleInterfaceUpdataDelegate interfaceUpdataHandle;
 
-		int f = 0;
         byte con_state = 0;
         /// <summary>
         /// Holds bytes 1..31 of the last parameter reply that passed the length and checksum
@@ -1400,10 +1399,9 @@ namespace 电机控制软件
 			{
 				// speed is read-only, so this slider is its only input, and the slider updates it
 				// only while the port is open.
-				f = trackBar7.Value;      //滚动条关联的int型值
 				try
 				{
-					speed.Text = f.ToString();  //改变Text文本框中的值为滚动条中的int值
+					speed.Text = trackBar7.Value.ToString();  //改变Text文本框中的值为滚动条中的int值
 				}
 				catch
 				{ }
@@ -1473,7 +1471,7 @@ namespace 电机控制软件
                                 // TrackBar accepts only 0..100. A larger value throws
                                 // ArgumentOutOfRangeException, which lands in the catch below and
                                 // leaves the remaining fields unchanged.
-                                trackBar7.Value = (ReceivedData[8] << 8) + ReceivedData[9];
+                                trackBar7.Value = i;
                                 speed.Text = i.ToString("D");                //转速
 
                                 i = (ReceivedData[10] << 8) + ReceivedData[11];
