@@ -2067,9 +2067,8 @@ namespace 电机控制软件
         }
         private void soft_freq_KeyDown(object sender, KeyEventArgs e)//当频率文本框获得焦点时按回车后发送数据
         {
-            // KeyValue 13 is Enter. The frame carries the last reported state, so Enter changes
-            // only the frequency.
-            if (e.KeyValue == 13)
+            // The frame carries the last reported state, so Enter changes only the frequency.
+            if (e.KeyCode == Keys.Enter)
             {
                 try
                 {
