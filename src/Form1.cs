@@ -1692,7 +1692,7 @@ namespace 电机控制软件
         {
             try
             {
-                // The write frame is 32 bytes: E2 01 27, then 28 parameter bytes in buf[3..30],
+                // The write frame is 32 bytes: E2 01 1B, then 28 parameter bytes in buf[3..30],
                 // then the XOR of buf[0..30] in buf[31]. An empty or non-numeric field makes
                 // Convert.ToInt32 throw; the catch then closes the port and nothing is sent.
                 byte[] buf = new byte[36];
